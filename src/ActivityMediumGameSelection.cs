@@ -1,0 +1,155 @@
+using Android.App;
+using Android.OS;
+using Android.Widget;
+using Android.Media;
+using Android.Content;
+using Android.Views;
+
+namespace SpeedDrums
+{
+    /// <summary>
+    /// Lists the five medium levels. Level 1 is never locked here; levels 2 to 5 unlock from
+    /// UserSettings.HighestLevel.
+    /// </summary>
+    [Activity(Label = "Medium level: cartoonz", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+    public class ActivityMediumGameSelection : Activity
+    {
+        Button backButton, l1Button, l2Button, l3Button, l4Button, l5Button;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.MediumGameSelectionActivity);
+            FindViews();
+            HandleEvents();
+
+            ActionBar.SetDisplayHomeAsUpEnabled(true);
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            switch (item.ItemId)
+            {
+                // Respond to the action bar's Up/Home button
+                case Android.Resource.Id.Home:
+                    Finish();
+                    return true;
+            }
+            return base.OnOptionsItemSelected(item);
+        }
+
+        /// <summary>
+        /// Runs on every focus change, including the return from a game, so a level unlocked by a
+        /// win shows at once.
+        /// </summary>
+        public override void OnWindowFocusChanged(bool hasFocus)
+        {
+            base.OnWindowFocusChanged(hasFocus);
+            SetLockedLevels();
+        }
+
+        private void SetLockedLevels()
+        {
+            // Everything is reset first. Otherwise a button locked on an earlier call would stay
+            // disabled after HighestLevel rises, and " (locked)" would be appended again on each
+            // call.
+            bool enabled = true;
+            l5Button.Enabled = l4Button.Enabled = l3Button.Enabled = l2Button.Enabled = enabled;
+            l2Button.Text = "Level 2";
+            l3Button.Text = "Level 3";
+            l4Button.Text = "Level 4";
+            l5Button.Text = "Level 5";
+
+            // A button opens once HighestLevel reaches the Level that GameGenerator gives that
+            // game, here 7 to 10. Example: HighestLevel 8 opens levels 2 and 3 but keeps 4 and 5
+            // locked.
+            if (UserSettings.HighestLevel < 7)
+            {
+                l2Button.Text += " (locked)";
+                l2Button.Enabled = false;
+            }
+            if (UserSettings.HighestLevel < 8)
+            {
+                l3Button.Text += " (locked)";
+                l3Button.Enabled = false;
+            }
+
+            if (UserSettings.HighestLevel < 9)
+            {
+                l4Button.Text += " (locked)";
+                l4Button.Enabled = false;
+            }
+
+            if (UserSettings.HighestLevel < 10)
+            {
+                l5Button.Text += " (locked)";
+                l5Button.Enabled = false;
+            }
+        }
+
+        private void HandleEvents()
+        {
+            backButton.Click += BackButton_Click;
+            l1Button.Click += L1Button_Click;
+            l2Button.Click += L2Button_Click;
+            l3Button.Click += L3Button_Click;
+            l4Button.Click += L4Button_Click;
+            l5Button.Click += L5Button_Click;
+        }
+
+        /// <summary>
+        /// Each level button starts GameActivity with its gameType key. The key must match a branch
+        /// in GameGenerator.GetSettings.
+        /// </summary>
+        void L5Button_Click(object sender, System.EventArgs e)
+        {
+            Intent intent = new Intent(this, typeof(GameActivity));
+            intent.PutExtra("gameType", "MediumGame5");
+            this.StartActivity(intent);
+        }
+
+        void L4Button_Click(object sender, System.EventArgs e)
+        {
+            Intent intent = new Intent(this, typeof(GameActivity));
+            intent.PutExtra("gameType", "MediumGame4");
+            this.StartActivity(intent);
+        }
+
+        void L3Button_Click(object sender, System.EventArgs e)
+        {
+            Intent intent = new Intent(this, typeof(GameActivity));
+            intent.PutExtra("gameType", "MediumGame3");
+            this.StartActivity(intent);
+        }
+
+        void L2Button_Click(object sender, System.EventArgs e)
+        {
+            Intent intent = new Intent(this, typeof(GameActivity));
+            intent.PutExtra("gameType", "MediumGame2");
+            this.StartActivity(intent);
+        }
+
+        void L1Button_Click(object sender, System.EventArgs e)
+        {
+            Intent intent = new Intent(this, typeof(GameActivity));
+            intent.PutExtra("gameType", "MediumGame1");
+            this.StartActivity(intent);
+        }
+
+        void BackButton_Click(object sender, System.EventArgs e)
+        {
+            var intent = new Intent(this, typeof(MainActivity));
+            this.StartActivity(intent);
+        }
+
+        private void FindViews()
+        {
+            backButton = FindViewById<Button>(Resource.Id.backButton);
+            l1Button = FindViewById<Button>(Resource.Id.l1Button);
+            l2Button = FindViewById<Button>(Resource.Id.l2Button);
+            l3Button = FindViewById<Button>(Resource.Id.l3Button);
+            l4Button = FindViewById<Button>(Resource.Id.l4Button);
+            l5Button = FindViewById<Button>(Resource.Id.l5Button);
+        }
+    }
+}
