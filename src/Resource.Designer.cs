@@ -117,6 +117,60 @@ namespace SpeedDrums
 			// aapt resource value: 0x7f020016
 			public const int winMedium5 = 2130837526;
 			
+			// aapt resource value: 0x7f020017
+			public const int w2 = 2130837527;
+			
+			// aapt resource value: 0x7f020018
+			public const int w3 = 2130837528;
+			
+			// aapt resource value: 0x7f020019
+			public const int w4 = 2130837529;
+			
+			// aapt resource value: 0x7f02001a
+			public const int w5 = 2130837530;
+			
+			// aapt resource value: 0x7f02001b
+			public const int w6 = 2130837531;
+			
+			// aapt resource value: 0x7f02001c
+			public const int w21 = 2130837532;
+			
+			// aapt resource value: 0x7f02001d
+			public const int w22 = 2130837533;
+			
+			// aapt resource value: 0x7f02001e
+			public const int w23 = 2130837534;
+			
+			// aapt resource value: 0x7f02001f
+			public const int w24 = 2130837535;
+			
+			// aapt resource value: 0x7f020020
+			public const int w25 = 2130837536;
+			
+			// aapt resource value: 0x7f020021
+			public const int w11 = 2130837537;
+			
+			// aapt resource value: 0x7f020022
+			public const int w12 = 2130837538;
+			
+			// aapt resource value: 0x7f020023
+			public const int w13 = 2130837539;
+			
+			// aapt resource value: 0x7f020024
+			public const int w14 = 2130837540;
+			
+			// aapt resource value: 0x7f020025
+			public const int w15 = 2130837541;
+			
+			// aapt resource value: 0x7f020026
+			public const int back = 2130837542;
+			
+			// aapt resource value: 0x7f020027
+			public const int m1_back = 2130837543;
+			
+			// aapt resource value: 0x7f020028
+			public const int back_diff = 2130837544;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -241,6 +295,54 @@ namespace SpeedDrums
 			// aapt resource value: 0x7f080002
 			public const int none = 2131230722;
 			
+			// aapt resource value: 0x7f080025
+			public const int btnEasyGame = 2131230757;
+			
+			// aapt resource value: 0x7f080026
+			public const int btnMediumGame = 2131230758;
+			
+			// aapt resource value: 0x7f080027
+			public const int btnHardGame = 2131230759;
+			
+			// aapt resource value: 0x7f080028
+			public const int linear_layout = 2131230760;
+			
+			// aapt resource value: 0x7f080029
+			public const int backButton = 2131230761;
+			
+			// aapt resource value: 0x7f08002a
+			public const int l1Button = 2131230762;
+			
+			// aapt resource value: 0x7f08002b
+			public const int l2Button = 2131230763;
+			
+			// aapt resource value: 0x7f08002c
+			public const int l3Button = 2131230764;
+			
+			// aapt resource value: 0x7f08002d
+			public const int l4Button = 2131230765;
+			
+			// aapt resource value: 0x7f08002e
+			public const int l5Button = 2131230766;
+			
+			// aapt resource value: 0x7f08002f
+			public const int layout = 2131230767;
+			
+			// aapt resource value: 0x7f080030
+			public const int imageView = 2131230768;
+			
+			// aapt resource value: 0x7f080031
+			public const int chkMusic = 2131230769;
+			
+			// aapt resource value: 0x7f080032
+			public const int chkSoundFx = 2131230770;
+			
+			// aapt resource value: 0x7f080033
+			public const int btnBack = 2131230771;
+			
+			// aapt resource value: 0x7f080034
+			public const int btnReset = 2131230772;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -296,6 +398,33 @@ namespace SpeedDrums
 			
 			// aapt resource value: 0x7f030008
 			public const int ViewWin = 2130903048;
+			
+			// aapt resource value: 0x7f030009
+			public const int main = 2130903049;
+			
+			// aapt resource value: 0x7f03000a
+			public const int EasyGameSelectionActivity = 2130903050;
+			
+			// aapt resource value: 0x7f03000b
+			public const int MediumGameSelectionActivity = 2130903051;
+			
+			// aapt resource value: 0x7f03000c
+			public const int HardGameSelectionActivity = 2130903052;
+			
+			// aapt resource value: 0x7f03000d
+			public const int GameMainActivity = 2130903053;
+			
+			// aapt resource value: 0x7f03000e
+			public const int OptionsMainActivity = 2130903054;
+			
+			// aapt resource value: 0x7f03000f
+			public const int AdDialog = 2130903055;
+			
+			// aapt resource value: 0x7f030010
+			public const int WinDialog = 2130903056;
+			
+			// aapt resource value: 0x7f030011
+			public const int LoseDialog = 2130903057;
 			
 			static Layout()
 			{
@@ -379,6 +508,12 @@ namespace SpeedDrums
 			
 			// aapt resource value: 0x7f050003
 			public const int store_picture_title = 2131034115;
+			
+			// aapt resource value: 0x7f05000d
+			public const int Banner_Ad_Unit_ID = 2131034125;
+			
+			// aapt resource value: 0x7f05000e
+			public const int BannerID = 2131034126;
 			
 			static String()
 			{
