@@ -159,7 +159,7 @@ namespace Android.Content.Res
         internal static readonly Resources App = new Resources();
         internal static Type Designer;
 
-        internal static string Package =>
+        internal static readonly string Package =
             (string)XElement.Load(Path.Combine(AppContext.BaseDirectory, "Properties", "AndroidManifest.xml")).Attribute("package");
 
         public string GetString(int id)
