@@ -73,5 +73,12 @@ namespace SpeedDrums
                 ad.Pause();
             base.OnPause();
         }
+
+        protected override void OnDestroy()
+        {
+            if (ad != null)
+                ad.Destroy();
+            base.OnDestroy();
+        }
     }
 }

@@ -205,11 +205,12 @@ namespace SpeedDrums
 
             this.hiddenBitmap.Dispose();
             this.background.Dispose();
+            soundPool.Release();
         }
         
         /// <summary>
-        /// Runs on a timer thread. A loss flagged on the previous tick is handled first, so no
-        /// further pad lights after it.
+        /// Runs on a timer thread; the pads are changed on the UI thread only. A loss flagged on the
+        /// previous tick is handled first, so no further pad lights after it.
         /// </summary>
         private void T_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -225,7 +226,7 @@ namespace SpeedDrums
 
             if (switchTimes.Contains(ticks))
             {
-                ovals.ForEach(o => o.SwitchColors());
+                ((Activity)Context).RunOnUiThread(() => ovals.ForEach(o => o.SwitchColors()));
             }
 
             // At most one pad lights per tick, and only when the head start time equals the tick
@@ -234,7 +235,7 @@ namespace SpeedDrums
             {
                 var sequence = sequences.First();
                 Console.WriteLine("sequences now = " + sequences.Count + " Removing sequence " + sequence.ToString());
-                ovals[sequence.OvalIndex].ActivateSequence(sequence.Ticks);
+                ((Activity)Context).RunOnUiThread(() => ovals[sequence.OvalIndex].ActivateSequence(sequence.Ticks));
                 sequences.RemoveAt(0);
             }
 

@@ -76,6 +76,14 @@ namespace SpeedDrums
             base.OnPause();
         }
 
+        protected override void OnDestroy()
+        {
+            if (ad != null)
+                ad.Destroy();
+
+            base.OnDestroy();
+        }
+
         void SetLockedLevels()
         {
             // Resetting text and state before the checks keeps repeated calls from stacking "

@@ -26,6 +26,11 @@ namespace Android.Gms.Ads
         {
         }
 
+        /// <summary>Nothing to free: this banner fetches and holds nothing.</summary>
+        public void Destroy()
+        {
+        }
+
         internal override string Details()
         {
             return " " + AdSize + " " + AdUnitId;

@@ -27,10 +27,19 @@ namespace Android.Media
             return sounds.Count;
         }
 
+        /// <summary>Returns 0 and plays nothing for a sound the pool does not hold, as once released.</summary>
         public int Play(int soundID, float leftVolume, float rightVolume, int priority, int loop, float rate)
         {
+            if (soundID > sounds.Count)
+                return 0;
             Console.WriteLine("sound: " + sounds[soundID - 1]);
             return soundID;
+        }
+
+        /// <summary>Unloads every sound.</summary>
+        public void Release()
+        {
+            sounds.Clear();
         }
     }
 
