@@ -53,8 +53,7 @@ namespace SpeedDrums
             // Everything is reset first. Otherwise a button locked on an earlier call would stay
             // disabled after HighestLevel rises, and " (locked)" would be appended again on each
             // call.
-            bool enabled = true;
-            l5Button.Enabled = l4Button.Enabled = l3Button.Enabled = l2Button.Enabled = enabled;
+            l5Button.Enabled = l4Button.Enabled = l3Button.Enabled = l2Button.Enabled = true;
             l2Button.Text = "Level 2";
             l3Button.Text = "Level 3";
             l4Button.Text = "Level 4";
