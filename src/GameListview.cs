@@ -343,8 +343,8 @@ namespace SpeedDrums
         private void PlaySound(int fxID)
         {
             AudioManager am = (AudioManager)this.Context.GetSystemService(Context.AudioService);
-            float actualVolume = (float)am.GetStreamVolume(Stream.Music);
-            float maxVolume = (float)am.GetStreamMaxVolume(Stream.Music);
+            float actualVolume = am.GetStreamVolume(Stream.Music);
+            float maxVolume = am.GetStreamMaxVolume(Stream.Music);
             // Ratio of current to maximum music volume, from 0 to 1.
             float volume = actualVolume / maxVolume;
 
