@@ -101,7 +101,7 @@ namespace SpeedDrums
             int size = (int)(Canvas.Width / 3.5);            
 
             int xOffset = 20;
-            int yOffset = (Canvas.Width / 18);            
+            int gap = (Canvas.Width / 18);            
             // The pads fill the lower half; the tile grid takes the upper half.
             int yBase = Canvas.Height / 2;
 
@@ -110,24 +110,24 @@ namespace SpeedDrums
                 // Each end colour is the start colour's complement, and a lit pad fades from one
                 // to the other.
                 ovals.Add(new Oval(xOffset, yBase, xOffset + size, yBase + size, new Color(255, 0, 0), new Color(0, 255, 255)));
-                ovals.Add(new Oval(xOffset, yBase + size + yOffset, xOffset + size, yBase + 2 * size + yOffset, new Color(255, 255, 0), new Color(0, 0, 255)));
+                ovals.Add(new Oval(xOffset, yBase + size + gap, xOffset + size, yBase + 2 * size + gap, new Color(255, 255, 0), new Color(0, 0, 255)));
 
-                ovals.Add(new Oval(xOffset + size + yOffset, yBase, xOffset + 2 * size + yOffset, yBase + size, new Color(0, 255, 0), new Color(255, 0, 255)));
-                ovals.Add(new Oval(xOffset + size + yOffset, yBase + size + yOffset, xOffset + 2 * size + yOffset, yBase + 2 * size + yOffset, new Color(0, 255, 255), new Color(255, 0, 0)));
+                ovals.Add(new Oval(xOffset + size + gap, yBase, xOffset + 2 * size + gap, yBase + size, new Color(0, 255, 0), new Color(255, 0, 255)));
+                ovals.Add(new Oval(xOffset + size + gap, yBase + size + gap, xOffset + 2 * size + gap, yBase + 2 * size + gap, new Color(0, 255, 255), new Color(255, 0, 0)));
 
-                ovals.Add(new Oval(xOffset + 2 * size + (2 * yOffset), yBase, xOffset + 3 * size + (2 * yOffset), yBase + size, new Color(0, 0, 255), new Color(255, 255, 0)));
-                ovals.Add(new Oval(xOffset + 2 * size + (2 * yOffset), yBase + size + yOffset, xOffset + 3 * size + (2 * yOffset), yBase + 2 * size + yOffset, new Color(255, 0, 255), new Color(0, 255, 0)));
+                ovals.Add(new Oval(xOffset + 2 * size + (2 * gap), yBase, xOffset + 3 * size + (2 * gap), yBase + size, new Color(0, 0, 255), new Color(255, 255, 0)));
+                ovals.Add(new Oval(xOffset + 2 * size + (2 * gap), yBase + size + gap, xOffset + 3 * size + (2 * gap), yBase + 2 * size + gap, new Color(255, 0, 255), new Color(0, 255, 0)));
             }
             else
             {
                 ovals.Add(new Oval(xOffset, yBase, xOffset + size, yBase + size, new Color(255, 255, 255), new Color(0, 0, 0)));
-                ovals.Add(new Oval(xOffset, yBase + size + yOffset, xOffset + size, yBase + 2 * size + yOffset, new Color(255, 255, 255), new Color(0, 0, 0)));
+                ovals.Add(new Oval(xOffset, yBase + size + gap, xOffset + size, yBase + 2 * size + gap, new Color(255, 255, 255), new Color(0, 0, 0)));
 
-                ovals.Add(new Oval(xOffset + size + yOffset, yBase, xOffset + 2 * size + yOffset, yBase + size, new Color(255, 255, 255), new Color(0, 0, 0)));
-                ovals.Add(new Oval(xOffset + size + yOffset, yBase + size + yOffset, xOffset + 2 * size + yOffset, yBase + 2 * size + yOffset, new Color(255, 255, 255), new Color(0, 0, 0)));
+                ovals.Add(new Oval(xOffset + size + gap, yBase, xOffset + 2 * size + gap, yBase + size, new Color(255, 255, 255), new Color(0, 0, 0)));
+                ovals.Add(new Oval(xOffset + size + gap, yBase + size + gap, xOffset + 2 * size + gap, yBase + 2 * size + gap, new Color(255, 255, 255), new Color(0, 0, 0)));
 
-                ovals.Add(new Oval(xOffset + 2 * size + (2 * yOffset), yBase, xOffset + 3 * size + (2 * yOffset), yBase + size, new Color(255, 255, 255), new Color(0, 0, 0)));
-                ovals.Add(new Oval(xOffset + 2 * size + (2 * yOffset), yBase + size + yOffset, xOffset + 3 * size + (2 * yOffset), yBase + 2 * size + yOffset, new Color(255, 255, 255), new Color(0, 0, 0)));
+                ovals.Add(new Oval(xOffset + 2 * size + (2 * gap), yBase, xOffset + 3 * size + (2 * gap), yBase + size, new Color(255, 255, 255), new Color(0, 0, 0)));
+                ovals.Add(new Oval(xOffset + 2 * size + (2 * gap), yBase + size + gap, xOffset + 3 * size + (2 * gap), yBase + 2 * size + gap, new Color(255, 255, 255), new Color(0, 0, 0)));
             }
         }       
 
